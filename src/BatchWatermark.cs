@@ -233,7 +233,7 @@ namespace BatchWatermark
                             success++;
 
                             //水印图片路径
-                            string watermark = watermarkDir + "\\" + file.Name;
+                            string watermark = System.IO.Path.Combine(watermarkDir, file.Name);
                             //原图路径
                             string org = file.FullName;
 
@@ -242,7 +242,7 @@ namespace BatchWatermark
                             {
                                 //将图片和水印合并
 
-                                string saveDir = imageSaveDir + "\\" + file.Name;
+                                string saveDir = System.IO.Path.Combine(imageSaveDir, file.Name);
                                 if (overlayImage(org, watermark, saveDir))
                                 {
                                     error++;
@@ -282,10 +282,10 @@ namespace BatchWatermark
                         {
 
                             success++;
-                            string dirName = dir.Substring(dir.LastIndexOf('\\') + 1);
+                            string dirName = System.IO.Path.GetFileName(dir);
 
                             //检查保存文件夹存不存在,不存在就创建
-                            string saveDirParent = imageSaveDir + "\\" + dirName;
+                            string saveDirParent = System.IO.Path.Combine(imageSaveDir, dirName);
                             if (!System.IO.Directory.Exists(saveDirParent))
                             {
                                 System.IO.Directory.CreateDirectory(saveDirParent);
@@ -300,7 +300,7 @@ namespace BatchWatermark
 
                                 
                                 //水印图片路径
-                                string watermark = watermarkDir + "\\" + dirName + "\\" + file.Name;
+                                string watermark = System.IO.Path.Combine(watermarkDir, dirName, file.Name);
                                 //原图路径
                                 string org = file.FullName;
 
@@ -309,7 +309,7 @@ namespace BatchWatermark
                                 {
                                     //将图片和水印合并
 
-                                    string saveDir = saveDirParent + "\\" + file.Name;
+                                    string saveDir = System.IO.Path.Combine(saveDirParent, file.Name);
                                     if (overlayImage(org, watermark, saveDir))
                                     {
                                         error++;
