@@ -177,17 +177,16 @@ namespace BatchWatermark
                         MessageBox.Show("文件:" + watermarkImage + " 不存在", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
-                    MessageBox.Show("功能未开发", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    break;
+                    goto case 1;
                 case 1:
                     //处理保证文件夹不为空
 
-                    if (watermarkDir == "")
+                    if (CurrentTabPage == 1 && watermarkDir == "")
                     {
                         MessageBox.Show("请选择保存水印图片的文件夹", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
-                    if (!System.IO.Directory.Exists(watermarkDir))
+                    if (CurrentTabPage == 1 && !System.IO.Directory.Exists(watermarkDir))
                     {
                         MessageBox.Show(watermarkDir + " 文件夹不存在", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
@@ -233,7 +232,7 @@ namespace BatchWatermark
                             success++;
 
                             //水印图片路径
-                            string watermark = System.IO.Path.Combine(watermarkDir, file.Name);
+                            string watermark = CurrentTabPage == 0 ? watermarkImage : System.IO.Path.Combine(watermarkDir, file.Name);
                             //原图路径
                             string org = file.FullName;
 
@@ -300,7 +299,7 @@ namespace BatchWatermark
 
                                 
                                 //水印图片路径
-                                string watermark = System.IO.Path.Combine(watermarkDir, dirName, file.Name);
+                                string watermark = CurrentTabPage == 0 ? watermarkImage : System.IO.Path.Combine(watermarkDir, dirName, file.Name);
                                 //原图路径
                                 string org = file.FullName;
 

@@ -89,6 +89,21 @@ public class BatchWatermarkTests : IDisposable
         Assert.Empty(Directory.GetFileSystemEntries(output));
     }
 
+    [Fact]
+    public void WatermarkImageOnEveryImage()
+    {
+        string images = Image("images", "a.jpg", "b.jpg");
+        string mark = Path.Combine(Watermark("marks", 50, 40, "mark.jpg"), "mark.jpg");
+        string output = Folder("output");
+        Find<TabControl>("tabControl1").SelectedIndex = 0;
+        Type("watermarkSourceText", mark);
+
+        Run(images, "", output);
+
+        AssertWatermarked(Path.Combine(output, "a.jpg"), 50, 40);
+        AssertWatermarked(Path.Combine(output, "b.jpg"), 50, 40);
+    }
+
     private T Find<T>(string name) where T : Control
     {
         return (T)form.Controls.Find(name, true)[0];
