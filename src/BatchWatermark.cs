@@ -43,6 +43,12 @@ namespace BatchWatermark
 
             int waterWidth = water.Width;
             int waterHeight = water.Height;
+            //按百分比缩放水印
+            if (watermarkSize == 2)
+            {
+                waterWidth = waterWidth * watermarkPercent / 100;
+                waterHeight = waterHeight * watermarkPercent / 100;
+            }
 
             //生成水印的坐标
             int x = imgWidth - waterWidth;
@@ -54,7 +60,7 @@ namespace BatchWatermark
                 using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(newImg))
                 {
                     graphics.DrawImage(img, new System.Drawing.Point(0, 0));
-                    graphics.DrawImage(water, new System.Drawing.Point(x, y));
+                    graphics.DrawImage(water, new System.Drawing.Rectangle(x, y, waterWidth, waterHeight));
                     graphics.Dispose();
                 }
                 newImg.Save(imageSave, ImageFormat.Jpeg);

@@ -104,6 +104,20 @@ public class BatchWatermarkTests : IDisposable
         AssertWatermarked(Path.Combine(output, "b.jpg"), 50, 40);
     }
 
+    [Fact]
+    public void PercentScalesWatermark()
+    {
+        string images = Image("images", "a.jpg");
+        string marks = Watermark("marks", 50, 40, "a.jpg");
+        string output = Folder("output");
+        Find<RadioButton>("watermarkSize2").Checked = true;
+        Type("percentText", "50");
+
+        Run(images, marks, output);
+
+        AssertWatermarked(Path.Combine(output, "a.jpg"), 25, 20);
+    }
+
     private T Find<T>(string name) where T : Control
     {
         return (T)form.Controls.Find(name, true)[0];
