@@ -337,7 +337,7 @@ namespace BatchWatermark
             this.messageSuccess.ForeColor = System.Drawing.Color.Green;
             this.messageSuccess.Location = new System.Drawing.Point(135, 503);
             this.messageSuccess.Name = "messageSuccess";
-            this.messageSuccess.Size = new System.Drawing.Size(120, 12);
+            this.messageSuccess.Size = new System.Drawing.Size(120, 16);
             this.messageSuccess.TabIndex = 11;
             this.messageSuccess.Text = "label1";
             this.messageSuccess.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -348,7 +348,7 @@ namespace BatchWatermark
             this.messageError.ForeColor = System.Drawing.Color.Red;
             this.messageError.Location = new System.Drawing.Point(135, 524);
             this.messageError.Name = "messageError";
-            this.messageError.Size = new System.Drawing.Size(120, 12);
+            this.messageError.Size = new System.Drawing.Size(120, 16);
             this.messageError.TabIndex = 12;
             this.messageError.Text = "label1";
             this.messageError.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -357,7 +357,7 @@ namespace BatchWatermark
             // 
             this.labelProgress.Location = new System.Drawing.Point(135, 465);
             this.labelProgress.Name = "labelProgress";
-            this.labelProgress.Size = new System.Drawing.Size(120, 12);
+            this.labelProgress.Size = new System.Drawing.Size(120, 14);
             this.labelProgress.TabIndex = 13;
             this.labelProgress.Text = "label1";
             this.labelProgress.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
