@@ -41,7 +41,7 @@ public class BatchWatermarkTests : IDisposable
     public void WatermarkFolderTopLevel()
     {
         string images = Image("images", "a.jpg", "b.jpg", "c.jpg");
-        string marks = Watermark("marks", 50, 40, "a.jpg", "b.jpg");
+        string marks = Watermark("marks", "a.jpg", "b.jpg");
         string output = Folder("output");
 
         Run(images, marks, output);
@@ -61,8 +61,8 @@ public class BatchWatermarkTests : IDisposable
         string images = Folder("images");
         Image(Path.Combine("images", "x"), "a.jpg");
         Image(Path.Combine("images", "y"), "b.jpg");
-        Watermark(Path.Combine("marks", "x"), 50, 40, "a.jpg");
-        Watermark(Path.Combine("marks", "y"), 50, 40, "b.jpg");
+        Watermark(Path.Combine("marks", "x"), "a.jpg");
+        Watermark(Path.Combine("marks", "y"), "b.jpg");
         string output = Folder("output");
         Find<RadioButton>("radioFolderTypeSub").Checked = true;
 
@@ -76,7 +76,7 @@ public class BatchWatermarkTests : IDisposable
     [Fact]
     public void EmptyImageFolderShowsErrorAndWritesNothing()
     {
-        string marks = Watermark("marks", 50, 40, "a.jpg");
+        string marks = Watermark("marks", "a.jpg");
         string output = Folder("output");
 
         //一级:文件夹下没有图片
@@ -93,7 +93,7 @@ public class BatchWatermarkTests : IDisposable
     public void WatermarkImageOnEveryImage()
     {
         string images = Image("images", "a.jpg", "b.jpg");
-        string mark = Path.Combine(Watermark("marks", 50, 40, "mark.jpg"), "mark.jpg");
+        string mark = Path.Combine(Watermark("marks", "mark.jpg"), "mark.jpg");
         string output = Folder("output");
         Find<TabControl>("tabControl1").SelectedIndex = 0;
         Type("watermarkSourceText", mark);
@@ -108,7 +108,7 @@ public class BatchWatermarkTests : IDisposable
     public void PercentScalesWatermark()
     {
         string images = Image("images", "a.jpg");
-        string marks = Watermark("marks", 50, 40, "a.jpg");
+        string marks = Watermark("marks", "a.jpg");
         string output = Folder("output");
         Find<RadioButton>("watermarkSize2").Checked = true;
         Type("percentText", "50");
@@ -163,9 +163,9 @@ public class BatchWatermarkTests : IDisposable
         return Draw(folder, 200, 150, Color.Red, names);
     }
 
-    private string Watermark(string folder, int width, int height, params string[] names)
+    private string Watermark(string folder, params string[] names)
     {
-        return Draw(folder, width, height, Color.Blue, names);
+        return Draw(folder, 50, 40, Color.Blue, names);
     }
 
     private string Draw(string folder, int width, int height, Color color, string[] names)
