@@ -35,8 +35,20 @@ namespace BatchWatermark
             
             System.Drawing.Image img = null;
             System.Drawing.Image water = null;
-            img = System.Drawing.Image.FromFile(imageFrom);
-            water = System.Drawing.Image.FromFile(imageWater);
+            try
+            {
+                img = System.Drawing.Image.FromFile(imageFrom);
+                water = System.Drawing.Image.FromFile(imageWater);
+            }
+            catch (OutOfMemoryException)
+            {
+                //不是图片的文件, 算作合成失败
+                if (img != null)
+                {
+                    img.Dispose();
+                }
+                return false;
+            }
 
             int imgWidth = img.Width;
             int imgHeight = img.Height;
@@ -54,7 +66,7 @@ namespace BatchWatermark
             int x = imgWidth - waterWidth;
             int y = imgHeight - waterHeight;
             bool flag = false;
-            if (x > 0 && y > 0)
+            if (x > 0 && y > 0 && waterWidth > 0 && waterHeight > 0)
             {
                 System.Drawing.Image newImg = new System.Drawing.Bitmap(imgWidth, imgHeight);
                 using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(newImg))
@@ -217,95 +229,30 @@ namespace BatchWatermark
                     this.progressBar1.Value = 0;
                     this.progressBar1.Step = 1;
                     //获取路径下所有文件
-                    if (imageFolderType == 1)
+                    try
                     {
-                        System.IO.DirectoryInfo TheFolder = new System.IO.DirectoryInfo(imageDir);
-                        System.IO.FileInfo[] thefileInfo = TheFolder.GetFiles();
-                        //检查文件夹下有无文件
-                        if(thefileInfo.Length == 0)
+                        if (imageFolderType == 1)
                         {
-                            MessageBox.Show("待添加水印图片文件夹下没有图片", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            return;
-                        }
-                        int length = thefileInfo.Length;
-                        this.progressBar1.Maximum = length;
-
-                        //遍历所有图片
-                        appStart();
-                        foreach (System.IO.FileInfo file in thefileInfo)
-                        {
-                            
-                            success++;
-
-                            //水印图片路径
-                            string watermark = CurrentTabPage == 0 ? watermarkImage : System.IO.Path.Combine(watermarkDir, file.Name);
-                            //原图路径
-                            string org = file.FullName;
-
-                            //检查有无水印图片对应的原图
-                            if (System.IO.File.Exists(watermark))
-                            {
-                                //将图片和水印合并
-
-                                string saveDir = System.IO.Path.Combine(imageSaveDir, file.Name);
-                                if (overlayImage(org, watermark, saveDir))
-                                {
-                                    error++;
-                                }
-                                else
-                                {
-                                    errorList.Add("合成失败:" + org);
-                                }
-                            }
-                            else
-                            {
-                                errorList.Add("找不到对应水印图片:" + org);
-                            }
-
-                            //进度条
-                            this.progressBar1.PerformStep();
-                            labelProgress.Text = success + "/" + length;
-                            labelProgress.Refresh();
-                        }
-                    }
-
-                    if (imageFolderType == 2)
-                    {
-
-                        //检查文件夹下有无文件
-                        string[] dirs = System.IO.Directory.GetDirectories(imageDir);
-                        if (dirs.Length == 0)
-                        {
-                            MessageBox.Show("待添加水印图片文件夹下没有文件夹", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            return;
-                        }
-
-                        int length = dirs.Length;
-                        this.progressBar1.Maximum = length;
-                        appStart();
-                        foreach (string dir in dirs)
-                        {
-
-                            success++;
-                            string dirName = System.IO.Path.GetFileName(dir);
-
-                            //检查保存文件夹存不存在,不存在就创建
-                            string saveDirParent = System.IO.Path.Combine(imageSaveDir, dirName);
-                            if (!System.IO.Directory.Exists(saveDirParent))
-                            {
-                                System.IO.Directory.CreateDirectory(saveDirParent);
-                            }
-
-                            //获取该文件里所有图片
-                            System.IO.DirectoryInfo TheFolder = new System.IO.DirectoryInfo(dir);
+                            System.IO.DirectoryInfo TheFolder = new System.IO.DirectoryInfo(imageDir);
                             System.IO.FileInfo[] thefileInfo = TheFolder.GetFiles();
-                            //遍历该文件夹下所有图片
+                            //检查文件夹下有无文件
+                            if(thefileInfo.Length == 0)
+                            {
+                                MessageBox.Show("待添加水印图片文件夹下没有图片", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return;
+                            }
+                            int length = thefileInfo.Length;
+                            this.progressBar1.Maximum = length;
+
+                            //遍历所有图片
+                            appStart();
                             foreach (System.IO.FileInfo file in thefileInfo)
                             {
-
                                 
+                                success++;
+
                                 //水印图片路径
-                                string watermark = CurrentTabPage == 0 ? watermarkImage : System.IO.Path.Combine(watermarkDir, dirName, file.Name);
+                                string watermark = CurrentTabPage == 0 ? watermarkImage : System.IO.Path.Combine(watermarkDir, file.Name);
                                 //原图路径
                                 string org = file.FullName;
 
@@ -314,7 +261,7 @@ namespace BatchWatermark
                                 {
                                     //将图片和水印合并
 
-                                    string saveDir = System.IO.Path.Combine(saveDirParent, file.Name);
+                                    string saveDir = System.IO.Path.Combine(imageSaveDir, file.Name);
                                     if (overlayImage(org, watermark, saveDir))
                                     {
                                         error++;
@@ -329,18 +276,88 @@ namespace BatchWatermark
                                     errorList.Add("找不到对应水印图片:" + org);
                                 }
 
-
+                                //进度条
+                                this.progressBar1.PerformStep();
+                                labelProgress.Text = success + "/" + length;
+                                labelProgress.Refresh();
                             }
-
-                            //进度条
-                            this.progressBar1.PerformStep();
-                            labelProgress.Text = "文件夹: " + success + "/" + length;
-                            labelProgress.Refresh();
                         }
 
-                    }
+                        if (imageFolderType == 2)
+                        {
 
-                    appEnd();
+                            //检查文件夹下有无文件
+                            string[] dirs = System.IO.Directory.GetDirectories(imageDir);
+                            if (dirs.Length == 0)
+                            {
+                                MessageBox.Show("待添加水印图片文件夹下没有文件夹", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return;
+                            }
+
+                            int length = dirs.Length;
+                            this.progressBar1.Maximum = length;
+                            appStart();
+                            foreach (string dir in dirs)
+                            {
+
+                                success++;
+                                string dirName = System.IO.Path.GetFileName(dir);
+
+                                //检查保存文件夹存不存在,不存在就创建
+                                string saveDirParent = System.IO.Path.Combine(imageSaveDir, dirName);
+                                if (!System.IO.Directory.Exists(saveDirParent))
+                                {
+                                    System.IO.Directory.CreateDirectory(saveDirParent);
+                                }
+
+                                //获取该文件里所有图片
+                                System.IO.DirectoryInfo TheFolder = new System.IO.DirectoryInfo(dir);
+                                System.IO.FileInfo[] thefileInfo = TheFolder.GetFiles();
+                                //遍历该文件夹下所有图片
+                                foreach (System.IO.FileInfo file in thefileInfo)
+                                {
+
+                                    
+                                    //水印图片路径
+                                    string watermark = CurrentTabPage == 0 ? watermarkImage : System.IO.Path.Combine(watermarkDir, dirName, file.Name);
+                                    //原图路径
+                                    string org = file.FullName;
+
+                                    //检查有无水印图片对应的原图
+                                    if (System.IO.File.Exists(watermark))
+                                    {
+                                        //将图片和水印合并
+
+                                        string saveDir = System.IO.Path.Combine(saveDirParent, file.Name);
+                                        if (overlayImage(org, watermark, saveDir))
+                                        {
+                                            error++;
+                                        }
+                                        else
+                                        {
+                                            errorList.Add("合成失败:" + org);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        errorList.Add("找不到对应水印图片:" + org);
+                                    }
+
+
+                                }
+
+                                //进度条
+                                this.progressBar1.PerformStep();
+                                labelProgress.Text = "文件夹: " + success + "/" + length;
+                                labelProgress.Refresh();
+                            }
+
+                        }
+                    }
+                    finally
+                    {
+                        appEnd();
+                    }
 
                     messageSuccess.Text = error.ToString() + "张添加成功";
                     messageError.Text = errorList.Count.ToString() + "张添加失败";

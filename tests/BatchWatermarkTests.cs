@@ -24,7 +24,7 @@ public class BatchWatermarkTests : IDisposable
 
     public void Dispose()
     {
-        form.Close();
+        CloseBoxes(form.Close);
         Directory.Delete(root, true);
     }
 
@@ -71,6 +71,12 @@ public class BatchWatermarkTests : IDisposable
         AssertWatermarked(Path.Combine(output, "x", "a.jpg"), 50, 40);
         AssertWatermarked(Path.Combine(output, "y", "b.jpg"), 50, 40);
         Assert.Equal("2张添加成功", Find<Label>("messageSuccess").Text);
+
+        //输出文件夹下有同名文件,无法创建子文件夹:出错后按钮仍可再点
+        Image(Path.Combine("images", "z"), "c.jpg");
+        File.WriteAllText(Path.Combine(output, "z"), "");
+        Assert.Throws<IOException>(() => Run(images, Path.Combine(root, "marks"), output));
+        Assert.True(Find<Button>("btnAddWatermark").Enabled);
     }
 
     [Fact]
@@ -93,6 +99,7 @@ public class BatchWatermarkTests : IDisposable
     public void WatermarkImageOnEveryImage()
     {
         string images = Image("images", "a.jpg", "b.jpg");
+        File.WriteAllText(Path.Combine(images, "notes.txt"), "不是图片");
         string mark = Path.Combine(Watermark("marks", "mark.jpg"), "mark.jpg");
         string output = Folder("output");
         Find<TabControl>("tabControl1").SelectedIndex = 0;
@@ -102,6 +109,7 @@ public class BatchWatermarkTests : IDisposable
 
         AssertWatermarked(Path.Combine(output, "a.jpg"), 50, 40);
         AssertWatermarked(Path.Combine(output, "b.jpg"), 50, 40);
+        Assert.Equal("合成失败:" + Path.Combine(images, "notes.txt"), Find<RichTextBox>("richTextBox1").Text);
     }
 
     [Fact]
@@ -111,8 +119,13 @@ public class BatchWatermarkTests : IDisposable
         string marks = Watermark("marks", "a.jpg");
         string output = Folder("output");
         Find<RadioButton>("watermarkSize2").Checked = true;
-        Type("percentText", "50");
 
+        //没有输入百分比:水印为零大小,算作失败
+        Run(images, marks, output);
+        Assert.Equal("0张添加成功", Find<Label>("messageSuccess").Text);
+        Assert.False(File.Exists(Path.Combine(output, "a.jpg")));
+
+        Type("percentText", "50");
         Run(images, marks, output);
 
         AssertWatermarked(Path.Combine(output, "a.jpg"), 25, 20);
@@ -132,12 +145,18 @@ public class BatchWatermarkTests : IDisposable
             .Invoke(textBox, new object[] { new KeyEventArgs(Keys.End) });
     }
 
-    //输入三个文件夹并点击确定,计时器关闭每个弹出的消息框
+    //输入三个文件夹并点击确定
     private void Run(string images, string marks, string output)
     {
         Type("imageSourceText", images);
         Type("watermarkDirText", marks);
         Type("imageSaveText", output);
+        CloseBoxes(Find<Button>("btnAddWatermark").PerformClick);
+    }
+
+    //计时器关闭操作中弹出的每个消息框
+    private void CloseBoxes(Action action)
+    {
         using (Timer timer = new Timer { Interval = 100 })
         {
             timer.Tick += (sender, e) =>
@@ -149,7 +168,7 @@ public class BatchWatermarkTests : IDisposable
                 }
             };
             timer.Start();
-            Find<Button>("btnAddWatermark").PerformClick();
+            action();
         }
     }
 
