@@ -214,8 +214,8 @@ namespace BatchWatermark
                     watermarkDir = watermarkDir.TrimEnd('.', '*', '\\', ' ');
 
                     //计数器
+                    int processed = 0;
                     int success = 0;
-                    int error = 0;
                     List<string> errorList = new List<string>();
 
                     //设置进度条
@@ -249,7 +249,7 @@ namespace BatchWatermark
                             foreach (System.IO.FileInfo file in thefileInfo)
                             {
                                 
-                                success++;
+                                processed++;
 
                                 //水印图片路径
                                 string watermark = CurrentTabPage == 0 ? watermarkImage : System.IO.Path.Combine(watermarkDir, file.Name);
@@ -264,7 +264,7 @@ namespace BatchWatermark
                                     string saveDir = System.IO.Path.Combine(imageSaveDir, file.Name);
                                     if (overlayImage(org, watermark, saveDir))
                                     {
-                                        error++;
+                                        success++;
                                     }
                                     else
                                     {
@@ -278,7 +278,7 @@ namespace BatchWatermark
 
                                 //进度条
                                 this.progressBar1.PerformStep();
-                                labelProgress.Text = success + "/" + length;
+                                labelProgress.Text = processed + "/" + length;
                                 labelProgress.Refresh();
                             }
                         }
@@ -300,7 +300,7 @@ namespace BatchWatermark
                             foreach (string dir in dirs)
                             {
 
-                                success++;
+                                processed++;
                                 string dirName = System.IO.Path.GetFileName(dir);
 
                                 //检查保存文件夹存不存在,不存在就创建
@@ -331,7 +331,7 @@ namespace BatchWatermark
                                         string saveDir = System.IO.Path.Combine(saveDirParent, file.Name);
                                         if (overlayImage(org, watermark, saveDir))
                                         {
-                                            error++;
+                                            success++;
                                         }
                                         else
                                         {
@@ -348,7 +348,7 @@ namespace BatchWatermark
 
                                 //进度条
                                 this.progressBar1.PerformStep();
-                                labelProgress.Text = "文件夹: " + success + "/" + length;
+                                labelProgress.Text = "文件夹: " + processed + "/" + length;
                                 labelProgress.Refresh();
                             }
 
@@ -359,7 +359,7 @@ namespace BatchWatermark
                         appEnd();
                     }
 
-                    messageSuccess.Text = error.ToString() + "张添加成功";
+                    messageSuccess.Text = success.ToString() + "张添加成功";
                     messageError.Text = errorList.Count.ToString() + "张添加失败";
                     string showText = String.Join("\n", errorList.ToArray());
                     richTextBox1.Text = showText;
