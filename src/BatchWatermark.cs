@@ -367,8 +367,8 @@ namespace BatchWatermark
 
                     //显示时间
                     stopWatch.Stop();
-                    long ms = stopWatch.ElapsedMilliseconds / 1000;
-                    TimeSpan ts = TimeSpan.FromSeconds(ms);
+                    long seconds = stopWatch.ElapsedMilliseconds / 1000;
+                    TimeSpan ts = TimeSpan.FromSeconds(seconds);
                     string timetext = ts.ToString(@"mm\:ss");
 
                     MessageBox.Show("文件处理完毕!耗时:" + timetext, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
