@@ -261,8 +261,8 @@ namespace BatchWatermark
                                 {
                                     //将图片和水印合并
 
-                                    string saveDir = System.IO.Path.Combine(imageSaveDir, file.Name);
-                                    if (overlayImage(org, watermark, saveDir))
+                                    string savePath = System.IO.Path.Combine(imageSaveDir, file.Name);
+                                    if (overlayImage(org, watermark, savePath))
                                     {
                                         success++;
                                     }
@@ -328,8 +328,8 @@ namespace BatchWatermark
                                     {
                                         //将图片和水印合并
 
-                                        string saveDir = System.IO.Path.Combine(saveDirParent, file.Name);
-                                        if (overlayImage(org, watermark, saveDir))
+                                        string savePath = System.IO.Path.Combine(saveDirParent, file.Name);
+                                        if (overlayImage(org, watermark, savePath))
                                         {
                                             success++;
                                         }
