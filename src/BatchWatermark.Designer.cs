@@ -42,7 +42,7 @@ namespace BatchWatermark
             this.percentText = new System.Windows.Forms.TextBox();
             this.watermarkSize2 = new System.Windows.Forms.RadioButton();
             this.watermarkSize1 = new System.Windows.Forms.RadioButton();
-            this.btn1 = new System.Windows.Forms.Button();
+            this.btnOpenSaveDir = new System.Windows.Forms.Button();
             this.imageSaveText = new System.Windows.Forms.TextBox();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
@@ -204,16 +204,16 @@ namespace BatchWatermark
             this.watermarkSize1.UseVisualStyleBackColor = true;
             this.watermarkSize1.CheckedChanged += new System.EventHandler(this.watermarkSize1_CheckedChanged);
             // 
-            // btn1
+            // btnOpenSaveDir
             // 
-            this.btn1.Location = new System.Drawing.Point(291, 26);
-            this.btn1.Margin = new System.Windows.Forms.Padding(2);
-            this.btn1.Name = "btn1";
-            this.btn1.Size = new System.Drawing.Size(78, 25);
-            this.btn1.TabIndex = 3;
-            this.btn1.Text = "选择文件夹";
-            this.btn1.UseVisualStyleBackColor = true;
-            this.btn1.Click += new System.EventHandler(this.button1_Click);
+            this.btnOpenSaveDir.Location = new System.Drawing.Point(291, 26);
+            this.btnOpenSaveDir.Margin = new System.Windows.Forms.Padding(2);
+            this.btnOpenSaveDir.Name = "btnOpenSaveDir";
+            this.btnOpenSaveDir.Size = new System.Drawing.Size(78, 25);
+            this.btnOpenSaveDir.TabIndex = 3;
+            this.btnOpenSaveDir.Text = "选择文件夹";
+            this.btnOpenSaveDir.UseVisualStyleBackColor = true;
+            this.btnOpenSaveDir.Click += new System.EventHandler(this.btnOpenSaveDir_Click);
             // 
             // imageSaveText
             // 
@@ -250,7 +250,7 @@ namespace BatchWatermark
             // 
             // groupBox3
             // 
-            this.groupBox3.Controls.Add(this.btn1);
+            this.groupBox3.Controls.Add(this.btnOpenSaveDir);
             this.groupBox3.Controls.Add(this.imageSaveText);
             this.groupBox3.Location = new System.Drawing.Point(9, 351);
             this.groupBox3.Name = "groupBox3";
@@ -413,7 +413,7 @@ namespace BatchWatermark
         private System.Windows.Forms.TabPage fromDirectory;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
-        private System.Windows.Forms.Button btn1;
+        private System.Windows.Forms.Button btnOpenSaveDir;
         private System.Windows.Forms.TextBox imageSaveText;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.RadioButton watermarkSize2;

@@ -124,7 +124,7 @@ namespace BatchWatermark
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnOpenSaveDir_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
             folderBrowserDialog.Description = "请选择图片保存路径";
