@@ -387,7 +387,7 @@ namespace BatchWatermark
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "批量添加水印";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BatchWatermark_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.BatchWatermark_Load);
             this.tabControl1.ResumeLayout(false);
             this.fromImage.ResumeLayout(false);
             this.fromImage.PerformLayout();

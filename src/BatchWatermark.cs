@@ -397,7 +397,7 @@ namespace BatchWatermark
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void BatchWatermark_Load(object sender, EventArgs e)
         {
 
             //默认水印原像素
